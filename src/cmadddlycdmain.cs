@@ -365,10 +365,10 @@ public class cmadddlycdmain : IILBO, IContext, Plf.Ramco.WebCallout.Interface.II
 	}
 
 	/// <summary>
-	/// exx is the exception from the failed stage. It is passed by ref, so a handler could replace
+	/// ex is the exception from the failed stage. It is passed by ref, so a handler could replace
 	/// it for the caller.
 	/// </summary>
-	public void InitializeControls_ErrHdlr( ref Hashtable htContextItems , ref Exception exx )
+	public void InitializeControls_ErrHdlr( ref Hashtable htContextItems , ref Exception ex )
 	{
 		try
 		{
@@ -408,7 +408,7 @@ public class cmadddlycdmain : IILBO, IContext, Plf.Ramco.WebCallout.Interface.II
 		}
 	}
 
-	public void ResetControls_ErrHdlr( ref Hashtable htContextItems , ref Exception exx )
+	public void ResetControls_ErrHdlr( ref Hashtable htContextItems , ref Exception ex )
 	{
 		try
 		{
@@ -464,7 +464,7 @@ public class cmadddlycdmain : IILBO, IContext, Plf.Ramco.WebCallout.Interface.II
 		}
 	}
 
-	public void AddViewInfo_ErrHdlr( ref Hashtable htContextItems , ref ISessionManager ISManager , ref IContext ISMContext , ref Exception exx )
+	public void AddViewInfo_ErrHdlr( ref Hashtable htContextItems , ref ISessionManager ISManager , ref IContext ISMContext , ref Exception ex )
 	{
 		try
 		{
@@ -513,7 +513,7 @@ public class cmadddlycdmain : IILBO, IContext, Plf.Ramco.WebCallout.Interface.II
 	/// The _ErrHdlr callouts take the failing exception by ref as the last parameter. Each one here
 	/// returns the same default as its _Start and _End.
 	/// </summary>
-	public IControl GetControl_ErrHdlr( ref Hashtable htContextItems , ref string sControlID , ref Exception exx )
+	public IControl GetControl_ErrHdlr( ref Hashtable htContextItems , ref string sControlID , ref Exception ex )
 	{
 		try
 		{
@@ -560,7 +560,7 @@ public class cmadddlycdmain : IILBO, IContext, Plf.Ramco.WebCallout.Interface.II
 		}
 	}
 
-	public string GetDataItem_ErrHdlr( ref string sLinkID , ref string sDataItemName , ref long nInstance , ref Hashtable htContextItems , ref Exception exx )
+	public string GetDataItem_ErrHdlr( ref string sLinkID , ref string sDataItemName , ref long nInstance , ref Hashtable htContextItems , ref Exception ex )
 	{
 		try
 		{
@@ -604,7 +604,7 @@ public class cmadddlycdmain : IILBO, IContext, Plf.Ramco.WebCallout.Interface.II
 		}
 	}
 
-	public long GetDataItemInstances_ErrHdlr( ref string sLinkID , ref string sDataItemName , ref Hashtable htContextItems , ref Exception exx )
+	public long GetDataItemInstances_ErrHdlr( ref string sLinkID , ref string sDataItemName , ref Hashtable htContextItems , ref Exception ex )
 	{
 		try
 		{

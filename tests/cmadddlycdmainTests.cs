@@ -36,24 +36,24 @@ namespace cmadddlycd.Tests
 			Hashtable given = items;
 			ISessionManager session = sessionManager;
 			IContext context = hook;
-			Exception exx = failure;
+			Exception ex = failure;
 
 			Assert.True( CallOut.Constructor_Start( ref items ) );
 			CallOut.AddViewInfo_Start( ref items );
 			CallOut.AddViewInfo_After_Context( ref items, ref session, ref context );
 			CallOut.AddViewInfo_End( ref items, ref session, ref context );
-			CallOut.AddViewInfo_ErrHdlr( ref items, ref session, ref context, ref exx );
+			CallOut.AddViewInfo_ErrHdlr( ref items, ref session, ref context, ref ex );
 			Assert.True( CallOut.Constructor_After_AddViewInfo( ref items ) );
 			CallOut.InitializeControls_Start( ref items );
 			CallOut.InitializeControls_End( ref items );
-			CallOut.InitializeControls_ErrHdlr( ref items, ref exx );
+			CallOut.InitializeControls_ErrHdlr( ref items, ref ex );
 			Assert.True( CallOut.Constructor_After_InitializeControls( ref items ) );
 			Assert.True( CallOut.Constructor_End( ref items ) );
 
 			Assert.Same( given, items );
 			Assert.Same( sessionManager, session );
 			Assert.Same( hook, context );
-			Assert.Same( failure, exx );
+			Assert.Same( failure, ex );
 			Assert.Empty( sessionManager.Messages );
 		}
 
